@@ -1,0 +1,304 @@
+using Hardcodet.Wpf.TaskbarNotification;
+using LiveCharts;
+using Microsoft.Win32;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Resources;
+using wx = System.Windows;
+using wf = System.Windows.Forms;
+
+namespace App
+{
+    public sealed partial class AppGlobals
+    {
+        #region Form
+
+        public static Window _MainWindow { get; set; }
+        public static Window _SubWindow { get; set; }
+        public static Window _ExtendWindow { get; set; }
+
+        #endregion Form
+
+        #region Path
+
+        public static string StartupPath { get; set; } = Environment.CurrentDirectory;
+        public static string TempPath { get; set; } = Path.Combine(AppGlobals.StartupPath, "Temp");
+
+        public static byte[] CipherKey = Encoding.ASCII.GetBytes("CHANGEME");
+
+        public static string HomePageUrl { get; set; } = string.Empty;
+
+        #endregion Path
+
+        #region Variable
+
+        public static LiveCharts.SeriesCollection seriesCollection { get; set; } = new SeriesCollection();
+        public static List<ReviewModels.ReviewRow> StroeList { get; set; } = new List<ReviewModels.ReviewRow>();
+        public static List<string> URLLIST { get; set; } = new List<string>();
+        public static Dictionary<string, int> ProductList { get; set; } = new Dictionary<string, int>();
+        public static Dictionary<string, List<ReviewModels.ReviewRow>> productGroups = new Dictionary<string, List<ReviewModels.ReviewRow>>();
+
+        public static UserSettings Log = new UserSettings();
+        public static readonly string LogFileName = "ReviewExtractor";
+        public static readonly string DataFileName = "ReviewExtractor.dat";
+
+        public static void ApplyStartupArguments(string d)
+        {
+            if (d.Equals("Loading")) isBlocked = true;
+            if (d.Equals("NaverDetail")) isBlocked = false;
+        }
+
+        #endregion Variable
+
+        #region Action
+
+        public static void HandleWindowClosing(Window d)
+        {
+            if (d != null && d != GlobalVariable.MainWindows)
+            {
+                if (d == MainWindow.mWindow) MainWindow.mWindow.Dispatcher.Invoke(() => d.Close());
+                if (d == SubWindow.sWindow) SubWindow.sWindow.Dispatcher.Invoke(() => d.Close());
+            }
+            if (d == GlobalVariable.MainWindows)
+            {
+                GlobalVariable.MainWindows.Show();
+                Console.WriteLine(string.Format("메인 창 상태: {0}", GlobalVariable.MainWindows.WindowState));
+            }
+            if (d == MainWindow.mWindow)
+            {
+                MainWindow.mWindow = null;
+            }
+            if (d == SubWindow.sWindow)
+            {
+                SubWindow.sWindow = null;
+            }
+        }
+
+        public static void SetWindowStateFromFlag(Window d)
+        {
+            if (GlobalVariable.MainWindows.WindowState == System.Windows.WindowState.Normal)
+            {
+                GlobalVariable.MainWindows.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Maximized);
+            }
+            else
+            {
+                GlobalVariable.MainWindows.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Normal);
+            }
+        }
+
+        public static void MaximizeWindow(Window d)
+        {
+            d.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Maximized);
+        }
+
+        #endregion Action
+
+        #region Task
+
+        public static bool IsAlreadyRunning()
+        {
+            try
+            {
+                var runProcess = Process.GetProcessesByName("SmartMonitor");
+
+                return runProcess.Length > 0 ? true : false;
+            }
+            catch (Exception ex)
+            {
+                WriteErrorLog(ex.ToString());
+                return false;
+            }
+        }
+
+        public static void WriteErrorLog(string logMessage)
+        {
+            try
+            {
+                Console.WriteLine(string.Concat("[Error] ", logMessage));
+                string logDirectory = wf.Application.StartupPath;
+                string logFolder = "\\Log\\";
+                DateTime now = DateTime.Now;
+                File.WriteAllBytes(string.Concat(logDirectory, logFolder, now.ToString("yyyyMMddHHmmssfff"), ".txt"), Encoding.UTF8.GetBytes(logMessage));
+            }
+            catch
+            {
+            }
+        }
+
+        public static string GetHardwareId()
+        {
+            var result = new ManagementObject("Win32_BaseBoard.Tag=\"Base Board\"");
+            result.Get();
+            return result["SerialNumber"].ToString();
+        }
+
+        public static string TryGetHardwareId()
+        {
+            try
+            {
+                var result = new ManagementObject("Win32_BaseBoard.Tag=\"Base Board\"");
+                result.Get();
+                return result["SerialNumber"].ToString() + RunShellCommand();
+            }
+            catch (Exception ex)
+            {
+                WriteErrorLog(ex.ToString());
+                return string.Empty;
+            }
+        }
+
+        public static string RunShellCommand()
+        {
+            try
+            {
+                var p = new Process();
+                var infoProcess = new ProcessStartInfo();
+                infoProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                infoProcess.FileName = "cmd";
+                infoProcess.Arguments = "/c wmic diskdrive get serialnumber";
+                infoProcess.CreateNoWindow = true;
+                p.StartInfo = infoProcess;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardOutput = true;
+                bool started = p.Start();
+                p.WaitForExit();
+                string result = p.StandardOutput.ReadToEnd().Trim().Replace("SerialNumber", "").Trim().Replace("\r\n", "").Trim();
+                return result;
+            }
+            catch (Exception ex)
+            {
+                WriteErrorLog(ex.ToString());
+                return string.Empty;
+            }
+        }
+
+        public static void PersistSession()
+        {
+            try
+            {
+                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
+                Log.SaveId = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SaveId", (object)false).ToString());
+                Log.SavePassword = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SavePassword", (object)false).ToString());
+                Log.MachineKey = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "MachineKey", Guid.NewGuid().ToString());
+                DateTime now = DateTime.Now;
+                Log.LastRun = RegistryHelper.ReadOrCreateUserValue(LogFileName, "LastRun", now.ToString("yyyy-MM-dd HH:mm:ss")).ToString();
+                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
+                desProvider.Key = CipherKey;
+                desProvider.IV = CipherKey;
+                Log.UserId = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "UserId", "");
+                Log.Password = DecryptText((string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "Password", ""));
+                Directory.CreateDirectory(Log.DataFolder);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        #endregion Task
+
+        #region Crypto
+
+        public static string EncryptText(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return "";
+            try
+            {
+                DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+                MemoryStream ms = new MemoryStream();
+                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write);
+                byte[] data = Encoding.UTF8.GetBytes(text);
+                cs.Write(data, 0, data.Length);
+                cs.FlushFinalBlock();
+                cs.Close();
+                return Convert.ToBase64String(ms.ToArray());
+            }
+            catch (Exception ex)
+            {
+                LogError("", "암호화 오류", ex.ToString(), null, 0);
+                return "";
+            }
+        }
+
+        public static string DecryptText(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return "";
+            try
+            {
+                MemoryStream ms = new MemoryStream();
+                CryptoStream cs = new CryptoStream(ms, desProvider.CreateDecryptor(), CryptoStreamMode.Write);
+                byte[] data = Convert.FromBase64String(text);
+                cs.Write(data, 0, data.Length);
+                cs.FlushFinalBlock();
+                cs.Close();
+                return Encoding.UTF8.GetString(ms.ToArray()).Replace("\0", "");
+            }
+            catch (Exception ex)
+            {
+                LogError("", "복호화 오류", ex.ToString(), null, 0);
+                return "";
+            }
+        }
+
+        private void EncryptFile(string inputPath, string outputPath)
+        {
+            try
+            {
+                string cryptFile = outputPath;
+                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
+                DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+                CryptoStream cs = new CryptoStream(fsCrypt, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write);
+                FileStream fsIn = new FileStream(inputPath, FileMode.Open);
+                int data;
+                while ((data = fsIn.ReadByte()) != -1) cs.WriteByte((byte)data);
+                fsIn.Close();
+                cs.Close();
+                fsCrypt.Close();
+            }
+            catch
+            {
+                MessageBoxResult res = MessageBox.Show("파일을 암호화하지 못했습니다.", "오류");
+            }
+        }
+
+        #endregion Crypto
+
+        public static bool autoStartEnabled = false;
+        public static bool useProxy = false;
+        public static string userName = "";
+        public static string password = "";
+        public static bool keepAlive = false;
+        public static string proxyAddress = "";
+        public static string proxyPort = "";
+        public static string proxyUser = "";
+
+        #region ThreadASync
+
+        public static Thread scanThread;
+        public static Thread reportThread;
+        public static Thread updateThread;
+        public static Thread watchThread;
+        public static Thread monitorThread;
+
+        #endregion ThreadASync
+
+        #region Flag
+
+        public static bool isBlocked = false;
+        public static DESCryptoServiceProvider desProvider = new DESCryptoServiceProvider();
+        public static BankAccountInfo reporter = new BankAccountInfo();
+        public static LicenseInfo notifier = new LicenseInfo();
+
+        #endregion Flag
+    }
+}
