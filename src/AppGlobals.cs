@@ -65,35 +65,35 @@ namespace App
 
         public static void HandleWindowClosing(Window d)
         {
-            if (d != null && d != GlobalVariable.MainWindows)
+            if (d != null && d != _MainWindow)
             {
-                if (d == MainWindow.mWindow) MainWindow.mWindow.Dispatcher.Invoke(() => d.Close());
-                if (d == SubWindow.sWindow) SubWindow.sWindow.Dispatcher.Invoke(() => d.Close());
+                if (d == _ExtendWindow) _ExtendWindow.Dispatcher.Invoke(() => d.Close());
+                if (d == _SubWindow) _SubWindow.Dispatcher.Invoke(() => d.Close());
             }
-            if (d == GlobalVariable.MainWindows)
+            if (d == _MainWindow)
             {
-                GlobalVariable.MainWindows.Show();
-                Console.WriteLine(string.Format("메인 창 상태: {0}", GlobalVariable.MainWindows.WindowState));
+                _MainWindow.Show();
+                Console.WriteLine(string.Format("메인 창 상태: {0}", _MainWindow.WindowState));
             }
-            if (d == MainWindow.mWindow)
+            if (d == _ExtendWindow)
             {
-                MainWindow.mWindow = null;
+                _ExtendWindow = null;
             }
-            if (d == SubWindow.sWindow)
+            if (d == _SubWindow)
             {
-                SubWindow.sWindow = null;
+                _SubWindow = null;
             }
         }
 
         public static void SetWindowStateFromFlag(Window d)
         {
-            if (GlobalVariable.MainWindows.WindowState == System.Windows.WindowState.Normal)
+            if (_MainWindow.WindowState == System.Windows.WindowState.Normal)
             {
-                GlobalVariable.MainWindows.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Maximized);
+                _MainWindow.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Maximized);
             }
             else
             {
-                GlobalVariable.MainWindows.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Normal);
+                _MainWindow.SetValue(Window.WindowStateProperty, System.Windows.WindowState.Normal);
             }
         }
 
@@ -134,6 +134,11 @@ namespace App
             catch
             {
             }
+        }
+
+        public static void LogError(string code, string title, string message, object data, int level)
+        {
+            WriteErrorLog(string.Concat(title, " ", message));
         }
 
         public static string GetHardwareId()
@@ -188,16 +193,16 @@ namespace App
             try
             {
                 Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
-                Log.SaveId = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SaveId", (object)false).ToString());
+                Log.LoginIDSaveFlag = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SaveId", (object)false).ToString());
                 Log.SavePassword = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SavePassword", (object)false).ToString());
-                Log.MachineKey = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "MachineKey", Guid.NewGuid().ToString());
+                Log.Guid = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "MachineKey", Guid.NewGuid().ToString());
                 DateTime now = DateTime.Now;
                 Log.LastRun = RegistryHelper.ReadOrCreateUserValue(LogFileName, "LastRun", now.ToString("yyyy-MM-dd HH:mm:ss")).ToString();
                 Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
                 desProvider.Key = CipherKey;
                 desProvider.IV = CipherKey;
-                Log.UserId = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "UserId", "");
-                Log.Password = DecryptText((string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "Password", ""));
+                Log.LoginID = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "UserId", "");
+                Log.LoginPassword = DecryptText((string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "Password", ""));
                 Directory.CreateDirectory(Log.DataFolder);
             }
             catch (Exception)

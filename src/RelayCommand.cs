@@ -35,6 +35,7 @@ namespace App
         /// Runs the delegate without consulting _canExecute.
         /// </summary>
         public void Execute(object parameters) { _execute(parameters); }
+        public bool CanExecute(object parameters) { return _canExecute == null || _canExecute(parameters); }
         #endregion
     }
 }

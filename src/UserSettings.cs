@@ -39,6 +39,12 @@ namespace App
         /// The registry receives the EncryptText output, while the field keeps the value as given.
         /// </summary>
         public string LoginPassword { get => loginPW; set { loginPW = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(646), AppGlobals.EncryptText(value)); } }
+        public bool SavePassword { get; set; }
+        public string LastRun { get; set; }
+        /// <summary>
+        /// The Log folder under the startup path, into which AppGlobals.WriteErrorLog writes.
+        /// </summary>
+        public string DataFolder { get; set; } = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Log");
 
         /// <summary>
         /// Fields are set directly, so building an instance writes nothing to the registry.

@@ -1,0 +1,6 @@
+namespace App.ReviewModels
+{
+    public sealed class ReviewRow
+    {
+    }
+}
