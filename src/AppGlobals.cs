@@ -219,14 +219,8 @@ namespace App
             if (string.IsNullOrEmpty(text)) return "";
             try
             {
-                DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-                MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write);
                 byte[] data = Encoding.UTF8.GetBytes(text);
-                cs.Write(data, 0, data.Length);
-                cs.FlushFinalBlock();
-                cs.Close();
-                return Convert.ToBase64String(ms.ToArray());
+                return Convert.ToBase64String(ProtectedData.Protect(data, null, DataProtectionScope.CurrentUser));
             }
             catch (Exception ex)
             {
@@ -240,13 +234,8 @@ namespace App
             if (string.IsNullOrEmpty(text)) return "";
             try
             {
-                MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, desProvider.CreateDecryptor(), CryptoStreamMode.Write);
                 byte[] data = Convert.FromBase64String(text);
-                cs.Write(data, 0, data.Length);
-                cs.FlushFinalBlock();
-                cs.Close();
-                return Encoding.UTF8.GetString(ms.ToArray()).Replace("\0", "");
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(data, null, DataProtectionScope.CurrentUser)).Replace("\0", "");
             }
             catch (Exception ex)
             {
@@ -260,15 +249,14 @@ namespace App
             try
             {
                 string cryptFile = outputPath;
-                FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create);
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-                CryptoStream cs = new CryptoStream(fsCrypt, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write);
-                FileStream fsIn = new FileStream(inputPath, FileMode.Open);
-                int data;
-                while ((data = fsIn.ReadByte()) != -1) cs.WriteByte((byte)data);
-                fsIn.Close();
-                cs.Close();
-                fsCrypt.Close();
+                using (FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create))
+                using (CryptoStream cs = new CryptoStream(fsCrypt, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write))
+                using (FileStream fsIn = new FileStream(inputPath, FileMode.Open))
+                {
+                    int data;
+                    while ((data = fsIn.ReadByte()) != -1) cs.WriteByte((byte)data);
+                }
             }
             catch
             {

@@ -24,6 +24,10 @@ namespace App
                 string exePath = Assembly.GetExecutingAssembly().Location;
                 // The handler command is the executable path wrapped in a fixed prefix and suffix.
                 commandKey.SetValue("", string.Concat(EmbeddedStrings.ReadString(7212), exePath, EmbeddedStrings.ReadString(20019)));
+                key1.Close();
+                key2.Close();
+                key3.Close();
+                commandKey.Close();
                 Registry.ClassesRoot.Close();
             }
             catch (Exception)
@@ -40,11 +44,14 @@ namespace App
             object result = null;
             try
             {
-                result = Registry.CurrentUser.CreateSubKey(subKey).GetValue(name);
-                if (result == null)
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(subKey))
                 {
-                    Registry.CurrentUser.CreateSubKey(subKey).SetValue(name, defaultValue);
-                    result = defaultValue;
+                    result = key.GetValue(name);
+                    if (result == null)
+                    {
+                        key.SetValue(name, defaultValue);
+                        result = defaultValue;
+                    }
                 }
                 Registry.CurrentUser.Close();
             }
@@ -60,7 +67,7 @@ namespace App
         {
             try
             {
-                Registry.CurrentUser.CreateSubKey(subKey).SetValue(name, value);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(subKey)) key.SetValue(name, value);
                 Registry.CurrentUser.Close();
                 return true;
             }
@@ -77,7 +84,7 @@ namespace App
         {
             try
             {
-                Registry.CurrentUser.OpenSubKey(subKey, true).DeleteValue(name);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey, true)) key.DeleteValue(name);
                 Registry.CurrentUser.Close();
                 return true;
             }
