@@ -199,8 +199,6 @@ namespace App
                 DateTime now = DateTime.Now;
                 Log.LastRun = RegistryHelper.ReadOrCreateUserValue(LogFileName, "LastRun", now.ToString("yyyy-MM-dd HH:mm:ss")).ToString();
                 Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
-                desProvider.Key = CipherKey;
-                desProvider.IV = CipherKey;
                 Log.LoginID = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "UserId", "");
                 Log.LoginPassword = DecryptText((string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "Password", ""));
                 Directory.CreateDirectory(Log.DataFolder);
