@@ -14,7 +14,7 @@ namespace App
         {
             internal bool Matches(string d)
             {
-                return SingletonHolder1152.AreEqual(d, SingletonHolder0862.Invoke(SingletonHolder040.Invoke(this.Document, EmbeddedStrings.ReadString(10146))));
+                return d == (string)this.Document[EmbeddedStrings.ReadString(10146)];
             }
             public JObject Document;
         }
