@@ -9,7 +9,7 @@ namespace App
         /// <summary>
         /// Raises PropertyChanged with the given name.
         /// </summary>
-        protected void SaveID(string propertyName)
+        protected void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

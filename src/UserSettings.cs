@@ -10,7 +10,7 @@ namespace App
         /// Assigning this field directly bypasses the registry write that the Guid setter performs.
         /// </summary>
         public string GuidValue;
-        private bool savePW;
+        private bool saveID;
         private bool autoStart;
         private bool autoDate3Alarm;
         private bool autoOrgnExpandAll;
@@ -22,9 +22,9 @@ namespace App
 
         public string Guid { get => GuidValue; set { GuidValue = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(19759), value); } }
         /// <summary>
-        /// After storing the flag, the setter also passes the same value name to SaveID.
+        /// After storing the flag, the setter also raises PropertyChanged under the same value name.
         /// </summary>
-        public bool LoginIDSaveFlag { get => savePW; set { savePW = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(479), value); SaveID(EmbeddedStrings.ReadString(479)); } }
+        public bool LoginIDSaveFlag { get => saveID; set { saveID = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(479), value); OnPropertyChanged(EmbeddedStrings.ReadString(479)); } }
         public bool AutoStart { get => autoStart; set { autoStart = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(19768), value); } }
         public bool Auto3DayAlarm { get => autoDate3Alarm; set { autoDate3Alarm = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(529), value); } }
         public bool AutoOrgnExpandAll { get => autoOrgnExpandAll; set { autoOrgnExpandAll = value; RegistryHelper.WriteUserValue(AppGlobals.LogFileName, EmbeddedStrings.ReadString(19787), value); } }
