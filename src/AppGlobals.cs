@@ -85,7 +85,7 @@ namespace App
             }
         }
 
-        public static void SetWindowStateFromFlag(Window d)
+        public static void ToggleMainWindowMaximized(Window d)
         {
             if (_MainWindow.WindowState == System.Windows.WindowState.Normal)
             {
@@ -188,7 +188,7 @@ namespace App
             }
         }
 
-        public static void PersistSession()
+        public static void LoadSession()
         {
             try
             {

@@ -10,7 +10,7 @@ namespace App
         {
             Application application = new Application();
             RegistryHelper.RegisterClassesRootEntries();
-            AppGlobals.PersistSession();
+            AppGlobals.LoadSession();
             foreach (string arg in args) AppGlobals.ApplyStartupArguments(arg);
             AppGlobals._MainWindow = new PopupWindow2();
             application.Run(AppGlobals._MainWindow);
