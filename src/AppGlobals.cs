@@ -112,7 +112,7 @@ namespace App
             {
                 var runProcess = Process.GetProcessesByName("SmartMonitor");
 
-                return runProcess.Length > 0 ? true : false;
+                return runProcess.Length > 0;
             }
             catch (Exception ex)
             {
@@ -176,7 +176,7 @@ namespace App
                 p.StartInfo = infoProcess;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardOutput = true;
-                bool started = p.Start();
+                p.Start();
                 p.WaitForExit();
                 string result = p.StandardOutput.ReadToEnd().Trim().Replace("SerialNumber", "").Trim().Replace("\r\n", "").Trim();
                 return result;
@@ -192,13 +192,13 @@ namespace App
         {
             try
             {
-                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
-                Log.LoginIDSaveFlag = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SaveId", (object)false).ToString());
-                Log.SavePassword = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SavePassword", (object)false).ToString());
+                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", false).ToString());
+                Log.LoginIDSaveFlag = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SaveId", false).ToString());
+                Log.SavePassword = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "SavePassword", false).ToString());
                 Log.Guid = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "MachineKey", Guid.NewGuid().ToString());
                 DateTime now = DateTime.Now;
                 Log.LastRun = RegistryHelper.ReadOrCreateUserValue(LogFileName, "LastRun", now.ToString("yyyy-MM-dd HH:mm:ss")).ToString();
-                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", (object)false).ToString());
+                Log.AutoLogin = bool.Parse(RegistryHelper.ReadOrCreateUserValue(LogFileName, "AutoLogin", false).ToString());
                 Log.LoginID = (string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "UserId", "");
                 Log.LoginPassword = DecryptText((string)RegistryHelper.ReadOrCreateUserValue(LogFileName, "Password", ""));
                 Directory.CreateDirectory(Log.DataFolder);
@@ -246,9 +246,8 @@ namespace App
         {
             try
             {
-                string cryptFile = outputPath;
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-                using (FileStream fsCrypt = new FileStream(cryptFile, FileMode.Create))
+                using (FileStream fsCrypt = new FileStream(outputPath, FileMode.Create))
                 using (CryptoStream cs = new CryptoStream(fsCrypt, des.CreateEncryptor(CipherKey, CipherKey), CryptoStreamMode.Write))
                 using (FileStream fsIn = new FileStream(inputPath, FileMode.Open))
                 {
@@ -258,7 +257,7 @@ namespace App
             }
             catch
             {
-                MessageBoxResult res = MessageBox.Show("파일을 암호화하지 못했습니다.", "오류");
+                MessageBox.Show("파일을 암호화하지 못했습니다.", "오류");
             }
         }
 
